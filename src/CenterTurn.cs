@@ -1,0 +1,33 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class CenterTurn : MonoBehaviour
+{
+	public Manager manager;
+	public float rot;
+	
+	public virtual void Start()
+	{
+		manager = (Manager) GameObject.Find("Manager").GetComponent("Manager");
+	}
+	
+	public virtual void Update()
+	{
+		bool goclear = true;
+		// Spins only after the level ends, at 0.1 degree per frame, so the speed depends on frame
+		// rate.
+		if ( manager.end == goclear )
+		{
+			transform.rotation = Quaternion.Euler(0, rot, 0);
+			float temp = rot;
+			temp += 5;
+			rot = Mathf.MoveTowards(rot, temp, 0.1F);
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class DeviceLevelRedirect : MonoBehaviour
+{
+	public virtual void Awake()
+	{
+		if ( iPhoneSettings.generation != iPhoneGeneration.iPhone5 && Application.platform != RuntimePlatform.Android )
+		{
+			Application.LoadLevel("Levels(4G)");
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class DotLayerReset : MonoBehaviour
+{
+	public Manager manager;
+	
+	public virtual void Start()
+	{
+		manager = (Manager) GameObject.Find("Manager").GetComponent("Manager");
+	}
+	
+	public virtual void Update()
+	{
+		if ( manager.count < 1 )
+		{
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class DotScaler : MonoBehaviour
+{
+	public bool solved;
+	public float speed;
+	
+	public virtual void Start()
+	{
+		speed = 3;
+		solved = false;
+	}
+	
+	public virtual void Update()
+	{
+		bool doclear = true;
+		if ( solved == doclear )
+		{
+			float scaleZ = Mathf.MoveTowards(transform.localScale.z, (float)1, speed);
+			Vector3 localScale = transform.localScale;
+			localScale.z = scaleZ;
+			transform.localScale = localScale;
+		}
+	}
+	
+	public virtual void go()
+	{
+		solved = true;
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

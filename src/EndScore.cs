@@ -1,0 +1,34 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class ENDSCORE : MonoBehaviour
+{
+	public Manager manager;
+	public int newscore;
+	public int highscore;
+	public TextMesh tm;
+	
+	public virtual void Start()
+	{
+		// A missing key reads as 0.
+		newscore = PlayerPrefs.GetInt("LastScore");
+		highscore = PlayerPrefs.GetInt("HighScore");
+		if ( newscore > highscore )
+		{
+			highscore = newscore;
+			PlayerPrefs.SetInt("HighScore", newscore);
+		}
+		tm = (TextMesh) gameObject.GetComponent(typeof(TextMesh));
+	}
+	
+	public virtual void Update()
+	{
+		tm.text = "Score: " + newscore + "\n" + " - " + "\n" + "High Score: " + highscore;
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

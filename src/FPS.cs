@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class FPS : MonoBehaviour
+{
+	public virtual void Start()
+	{
+		// Pins the frame rate to 60, which the per-frame animations in Update depend on.
+		Application.targetFrameRate = 60;
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,136 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+
+public class MenuButton
+	: MonoBehaviour
+{
+	public	Manager	manager;
+	public	Vector3	worldPos;
+	public	Material	standard;
+	public	Material	over;
+	public	Camera	cam;
+	public	float	distance;
+	public	float	radius;
+	public	bool	locker	=	false;
+
+	public	void	Start()
+	{
+		manager	=	GameObject.Find("Manager").GetComponent(
+			"Manager")	as	Manager;
+	}
+
+	public	void	FixedUpdate()
+	{
+		bool	eo	=	true;
+		distance	=	Vector3.Distance(
+			gameObject.transform.position,	worldPos);
+		if	(Input.touchCount	>	0)
+		{
+			// The touch position updates only after the level ends; a touch that begins before the
+			// end locks the button.
+			if	(manager.end	==	eo)
+			{
+				worldPos	=	cam.ScreenToWorldPoint(
+					Input.GetTouch(0).position);
+			}
+			if	(Input.GetTouch(0).phase	==
+				TouchPhase.Began	&&	manager.end	==	eo	&&
+				Vector3.Distance(
+				gameObject.transform.position,
+				worldPos)	<	radius)
+			{
+				locker	=	false;
+			}
+			if	(Input.GetTouch(0).phase	==
+				TouchPhase.Began	&&
+				Vector3.Distance(
+				gameObject.transform.position,
+				worldPos)	>	radius)
+			{
+				locker	=	true;
+			}
+			if	(Input.GetTouch(0).phase	==
+				TouchPhase.Began	&&	!manager.end	&&
+				Vector3.Distance(
+				gameObject.transform.position,
+				worldPos)	<	radius)
+			{
+				locker	=	true;
+			}
+			if	(Vector3.Distance(
+				gameObject.transform.position,
+				worldPos)	<	radius	&&	!locker)
+			{
+				if	(renderer.material	!=	over)
+				{
+					renderer.material	=	over;
+				}
+				if	(Input.GetTouch(0).phase	==
+					TouchPhase.Ended	&&	manager.end	==	eo)
+				{
+					StartCoroutine(end());
+				}
+			}
+			else
+			{
+				if	(renderer.material	!=	standard)
+				{
+					renderer.material	=	standard;
+				}
+			}
+		}
+		else
+		{
+			if	(renderer.material	!=	standard)
+			{
+				renderer.material	=	standard;
+			}
+		}
+	}
+
+	public	IEnumerator	end()
+	{
+		bool	a	=	true;
+		manager.complete	=	true;
+		int	tempint;
+		// Keeps the best points per level under the key "Data" plus the level number, writing only
+		// on a first score or an improvement.
+		if	(PlayerPrefs.HasKey("Data"	+	manager.level)	==
+			a)
+		{
+			tempint	=	PlayerPrefs.GetInt(
+				"Data"	+	manager.level);
+			if	(tempint	<	manager.points)
+			{
+				PlayerPrefs.SetInt("Data"	+	
+					manager.level,	manager.points);
+			}
+		}
+		else
+		{
+			PlayerPrefs.SetInt("Data"	+	manager.level,
+				manager.points);
+		}
+		int	templevel;
+		// "Levels" holds the highest level number finished.
+		if	(PlayerPrefs.HasKey("Levels")	==	a)
+		{
+			templevel	=	PlayerPrefs.GetInt("Levels");
+			if	(manager.level	>	templevel)
+			{
+				PlayerPrefs.SetInt("Levels",
+					manager.level);
+			}
+		}
+		else
+		{
+			PlayerPrefs.SetInt("Levels",	manager.level);
+		}
+		yield	return	new	WaitForSeconds(1);
+		// Two loads are requested in a row; the second is the one that takes effect.
+		Application.LoadLevel("Levels Modded");
+		Application.LoadLevel(2);
+	}
+}
