@@ -3,7 +3,7 @@ using UnityEngine;
 using Boo.Lang;
 
 [Serializable]
-public class ENDSCORE : MonoBehaviour
+public class EndScore : MonoBehaviour
 {
 	public Manager manager;
 	public int newscore;

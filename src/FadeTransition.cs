@@ -39,11 +39,10 @@ public class FadeTransition : MonoBehaviour
 		{
 			if ( !inverse )
 			{
-				// Color alpha ranges from 0 to 1, so MoveTowards toward 255 passes 1 in one step
-				// whenever speed is at least 1.
-				if ( renderer.material.color.a != 255 )
+				// Color alpha ranges from 0 to 1, so full is 1.
+				if ( renderer.material.color.a != 1 )
 				{
-					temp = Mathf.MoveTowards(renderer.material.color.a, (float)255, speed);
+					temp = Mathf.MoveTowards(renderer.material.color.a, (float)1, speed);
 					temp2 = renderer.material.color;
 					temp2.a = temp;
 					renderer.material.color = temp2;
@@ -76,9 +75,9 @@ public class FadeTransition : MonoBehaviour
 			}
 			else
 			{
-				if ( renderer.material.color.a != 255 )
+				if ( renderer.material.color.a != 1 )
 				{
-					temp6 = Mathf.MoveTowards(renderer.material.color.a, (float)255, speed);
+					temp6 = Mathf.MoveTowards(renderer.material.color.a, (float)1, speed);
 					temp7 = renderer.material.color;
 					temp7.a = temp6;
 					renderer.material.color = temp7;

@@ -39,12 +39,10 @@ public class Generator2 : MonoBehaviour
 		nextspawn = (GameObject) Resources.Load("" + temp2);
 	}
 	
-	/// <summary>
-	/// Only waits, and loads no scene, so a cleared level stays on screen.
-	/// </summary>
 	public virtual IEnumerator reload()
 	{
 		yield return new WaitForSeconds(0.75F);
+		Application.LoadLevel(Application.loadedLevel);
 	}
 	
 	public virtual void Main()

@@ -85,7 +85,7 @@ public class Line
 		}
 	}
 
-	public	void	MarkSolved()
+	public	void	go()
 	{
 		solved	=	true;
 	}
@@ -93,7 +93,7 @@ public class Line
 	/// <summary>
 	/// Highlighting only applies while the line is unsolved and the level has not ended.
 	/// </summary>
-	public	void	SetHighlightLayer()
+	public	void	on()
 	{
 		if	(!solved	&&	!manager.end)
 		{
@@ -101,7 +101,7 @@ public class Line
 		}
 	}
 
-	public	void	ResetLayer()
+	public	void	off()
 	{
 		gameObject.layer	=	0;
 	}

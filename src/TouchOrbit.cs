@@ -54,14 +54,14 @@ public class TouchOrbit : MonoBehaviour
 	
 	public virtual void LateUpdate()
 	{
-		MouseOrbit s;
+		TouchOrbit s;
 		bool a;
 		a = true;
-		// After the level ends, this object needs a MouseOrbit component unless turnallow is set.
+		// After the level ends, the orbit switches itself off unless turnallow is set.
 		if (((manager.end == a)) && !(turnallow))
 		{
 			s = null;
-			s = (MouseOrbit)gameObject.GetComponent("MouseOrbit");
+			s = (TouchOrbit)gameObject.GetComponent("TouchOrbit");
 			s.enabled = false;
 		}
 		Touch touch1;
