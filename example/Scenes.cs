@@ -208,8 +208,14 @@ public static class Scenes {
 	static void Options () {
 		Core(0);
 		EraseManager eraser = Make("Eraser").AddComponent<EraseManager>();
-		Sound("Sound On", -80, 60, 1);
-		Sound("Sound Off", 80, 60, 0);
+		AudioButton on = Button<AudioButton>("Sound On", -80, 60);
+		on.setsoundto = 1;
+		AudioButton off = Button<AudioButton>("Sound Off", 80, 60);
+		off.setsoundto = 0;
+		// The marks come after both buttons, so that they read the setting that a tap just wrote.
+		foreach (AudioButton button in new[] { on, off }) {
+			Look(Make(button.name + " Mark", button.transform.position.x, 90, 0, button.gameObject)).AddComponent<SoundOnOff>();
+		}
 		Button<GoToEraseButton>("Erase", 0, -20).eraser = eraser;
 		for (int type = 1; type <= 2; type++) {
 			EraseShow show = Look(Make(type == 1 ? "Question" : "Done", 0, 20)).AddComponent<EraseShow>();
@@ -224,12 +230,6 @@ public static class Scenes {
 		Button<CancelEraseButton>("No", 80, -90).eraser = eraser;
 		Button<ButtonStandard>("Back", -220, 120).nextlevel = "Menu";
 		Make("Random Loader").AddComponent<TouchLevelLoader>().level = "Random";
-	}
-
-	static void Sound (string name, float x, float y, int setting) {
-		AudioButton button = Button<AudioButton>(name, x, y);
-		button.setsoundto = setting;
-		Look(Make(name + " Mark", x, y + 30, 0, button.gameObject)).AddComponent<SoundOnOff>();
 	}
 
 	// Level n holds n triggers.
