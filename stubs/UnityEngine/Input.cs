@@ -31,7 +31,6 @@ namespace UnityEngine {
 	public enum iPhoneTouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
 	public struct iPhoneTouch {
-		public Vector2 position;
 		public Vector2 positionDelta;
 		public Vector2 deltaPosition;
 		public iPhoneTouchPhase phase;
@@ -41,7 +40,7 @@ namespace UnityEngine {
 	public static class iPhoneInput {
 		public static iPhoneTouch[] touches {
 			get {
-				return Input.touches.Select(t => new iPhoneTouch { position = t.position, positionDelta = t.deltaPosition, deltaPosition = t.deltaPosition, phase = (iPhoneTouchPhase) t.phase }).ToArray();
+				return Input.touches.Select(t => new iPhoneTouch { positionDelta = t.deltaPosition, deltaPosition = t.deltaPosition, phase = (iPhoneTouchPhase) t.phase }).ToArray();
 			}
 		}
 	}
