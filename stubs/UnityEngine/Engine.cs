@@ -93,7 +93,7 @@ namespace UnityEngine {
 		public static void Frame () {
 			playing = true;
 			frame++;
-			foreach (MonoBehaviour b in Live()) {
+			foreach (MonoBehaviour b in Scripts<MonoBehaviour>()) {
 				if (!b.started && b.enabled) {
 					b.started = true;
 					Invoke(b, "Start");
@@ -151,12 +151,8 @@ namespace UnityEngine {
 			Frame();
 		}
 
-		static List<MonoBehaviour> Live () {
-			return Objects().SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
-		}
-
 		static void Call (string message) {
-			foreach (MonoBehaviour b in Live()) {
+			foreach (MonoBehaviour b in Scripts<MonoBehaviour>()) {
 				if (b.started && b.enabled && b && b.gameObject.active) {
 					Invoke(b, message);
 				}
