@@ -53,10 +53,8 @@ public class Manager
 			UnityEngine.Object.DontDestroyOnLoad(
 				gameObject);
 			caltime	=	Time.time;
-			if	(UnityEngine.GameObject.Find(
-				"Manager")	&&
-				(UnityEngine.GameObject.Find(
-				"Manager")	!=	gameObject))
+			if	(UnityEngine.Object.FindObjectsOfType(
+				typeof(Manager)).Length	>	1)
 			{
 				UnityEngine.Object.Destroy(gameObject);
 			}
@@ -94,14 +92,16 @@ public class Manager
 			{
 				UnityEngine.Object.Destroy(gameObject);
 			}
-			// This stays true on every step after time runs out, so ArcadeEnd is started again
-			// each FixedUpdate.
+			// This stays true on every step after time runs out; ArcadeEnd starts only on the first.
 			if	(time	<=	0)
 			{
 				time	=	0;
+				if	(!complete)
+				{
+					StartCoroutine(ArcadeEnd());
+				}
 				complete	=	true;
 				end	=	true;
-				StartCoroutine(ArcadeEnd());
 			}
 		}
 		if	(count	>	0)
@@ -155,9 +155,10 @@ public class Manager
 		addtime	=	addtime	+	3;
 		Application.LoadLevel(Application.loadedLevel);
 		allowreload	=	true;
+		turnlock	=	false;
 		if	(count	>	0)
 		{
-			percentconstant	=	224	/	count;
+			percentconstant	=	100	/	count;
 		}
 		complete	=	false;
 		yield	return	new	WaitForSeconds(waittime);

@@ -39,24 +39,24 @@ public class MusicManager
 		allow	=	false;
 		audio.volume	=	.5f;
 		audio.PlayOneShot(song1);
-		// Waits until 5 s before the clip ends; a clip shorter than 5 s gives a negative wait.
-		yield	return	new	WaitForSeconds(song1.length	-	5);
+		// Waits until the 1.75 s of steps before the clip ends; a shorter clip gives a negative wait.
+		yield	return	new	WaitForSeconds(song1.length	-	1.75f);
 		audio.volume	=	.25f;
 		yield	return	new	WaitForSeconds(.5f);
 		audio.volume	=	.125f;
 		yield	return	new	WaitForSeconds(.5f);
-		audio.volume	=	.125f;
+		audio.volume	=	.0625f;
 		yield	return	new	WaitForSeconds(.5f);
 		audio.volume	=	0;
 		yield	return	new	WaitForSeconds(.25f);
 		audio.volume	=	.5f;
 		audio.PlayOneShot(song2);
-		yield	return	new	WaitForSeconds(song2.length	-	5);
+		yield	return	new	WaitForSeconds(song2.length	-	1.5f);
 		audio.volume	=	.25f;
 		yield	return	new	WaitForSeconds(.5f);
 		audio.volume	=	.125f;
 		yield	return	new	WaitForSeconds(.5f);
-		audio.volume	=	.125f;
+		audio.volume	=	.0625f;
 		yield	return	new	WaitForSeconds(.5f);
 		audio.volume	=	0;
 		allow	=	true;

@@ -42,7 +42,7 @@ public class PauseTransition : MonoBehaviour {
 	public virtual void FixedUpdate () {
 		bool run = true;
 		//slides onto the screen while the game is paused
-		if(manager.pause == run){
+		if(manager.pause == run && !(manager.complete)){
 			if(!justscale){
 				transform.position = Vector3.MoveTowards(transform.position ,transport, speed);
 				transform.rotation = Quaternion.Slerp(transform.rotation, rot, 0.1f);

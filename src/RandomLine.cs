@@ -39,7 +39,7 @@ public class RandomLine : MonoBehaviour
 		int rand;
 		rand = 3;
 		Vector3 position = transform.position;
-		position.y = transform.localPosition.y + rand;
+		position.y = transform.position.y + rand;
 		transform.position = position;
 		scalesave = transform.localScale;
 		scalesave.z = scalesave.z + rand;

@@ -8,7 +8,7 @@ public class TouchAnywhere : MonoBehaviour
 		public string next;
 		public	Manager manager;
 		public void FixedUpdate () {
-			if(Input.touchCount > 0)
+			if(Input.touchCount > 0 && !manager.complete)
 			StartCoroutine(end());
 		}
 		public	IEnumerator end () {

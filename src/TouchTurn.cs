@@ -7,7 +7,7 @@ public class TouchTurn : MonoBehaviour
     public bool allow;
     public Vector2 worldPos;
     public Vector3 savetouch;
-    public Transform transsave;
+    public Quaternion transsave;
     public Camera view;
     
 	public virtual void Start()
@@ -28,14 +28,14 @@ public class TouchTurn : MonoBehaviour
 			worldPos = Input.GetTouch(0).position;
 			if ((Input.GetTouch(0).phase == TouchPhase.Began))
 			{
-				transsave = transform;
+				transsave = transform.rotation;
 				savetouch = worldPos;
 				allow = true;
 			}
 			if ((allow == a))
 			{
-				transform.rotation = Quaternion.Euler(transsave.rotation.eulerAngles.x + (worldPos.y - savetouch.y),
-					transsave.rotation.eulerAngles.y + (worldPos.x - savetouch.x), 0);
+				transform.rotation = Quaternion.Euler(transsave.eulerAngles.x + (worldPos.y - savetouch.y),
+					transsave.eulerAngles.y + (worldPos.x - savetouch.x), 0);
 			}
 			if ((Input.GetTouch(0).phase == TouchPhase.Ended))
 			{

@@ -12,6 +12,7 @@ public class ArcadeTests {
 		Manager manager = Player.Manager;
 		GameObject board = GameObject.Find("Generator");
 		Engine.Wait(1.1f);
+		float percentconstant = manager.percentconstant;
 		float pitch = 0;
 		float yaw = 0;
 		foreach (Trigger trigger in Engine.Scripts<Trigger>()) {
@@ -29,6 +30,7 @@ public class ArcadeTests {
 		Engine.Frame();
 		Assert.InRange(manager.score, 10, 99);
 		Assert.Equal(3, manager.addtime);
+		Assert.Equal(percentconstant, manager.percentconstant);
 		Assert.Same(manager, Engine.Scripts<Manager>()[0]);
 		Assert.Single(Engine.Scripts<Manager>());
 		Assert.True(Player.Until(() => Application.loadedLevelName == "ArcadeEND", 40));

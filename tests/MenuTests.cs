@@ -34,17 +34,32 @@ public class MenuTests {
 		AudioSource music = Player.Get<AudioSource>("Music");
 		Engine.Frame();
 		Assert.Equal(0.5f, music.volume);
-		Engine.Wait(25.1f);
+		Engine.Wait(28.3f);
 		Assert.Equal(0.25f, music.volume);
 		Engine.Wait(0.5f);
 		Assert.Equal(0.125f, music.volume);
 		Engine.Wait(1);
 		Assert.Equal(0, music.volume);
 		Engine.Load("Options");
-		Engine.Wait(0.2f);
+		Engine.Wait(0.3f);
 		Assert.Equal(0.5f, music.volume);
-		Engine.Wait(36.6f);
+		Engine.Wait(40);
 		Assert.Equal(new[] { "song1", "song2", "song1" }, music.played.ConvertAll(p => p.Key.name));
+		// Each song starts only once the one before it has ended.
+		Assert.InRange(music.played[1].Value - music.played[0].Value, 29.99f, 30.1f);
+		Assert.InRange(music.played[2].Value - music.played[1].Value, 39.99f, 40.1f);
+	}
+
+	[Fact]
+	public void ADragTurnsTheModelByHowFarTheFingerMoved () {
+		Player.Start("Menu");
+		Transform model = GameObject.Find("Model").transform;
+		Engine.Touch(new Vector2(568, 320));
+		Engine.Move(new Vector2(578, 340));
+		Engine.Wait(0.1f);
+		Engine.Lift();
+		Assert.Equal(20, model.eulerAngles.x, 3);
+		Assert.Equal(10, model.eulerAngles.y, 3);
 	}
 
 	[Fact]

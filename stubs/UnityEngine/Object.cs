@@ -42,6 +42,11 @@ namespace UnityEngine {
 			Engine.destroys.Add(o);
 		}
 
+		// The components of that type on the active objects in play.
+		public static Object[] FindObjectsOfType (Type type) {
+			return Engine.Scripts<Component>().Where(type.IsInstanceOfType).ToArray();
+		}
+
 		public static void DontDestroyOnLoad (Object o) {
 			GameObject g = o as GameObject ?? ((Component) o).gameObject;
 			g.Root.kept = true;
