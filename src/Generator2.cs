@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Boo.Lang;
 
 [Serializable]
 public class Generator2 : MonoBehaviour
