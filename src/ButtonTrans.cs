@@ -64,8 +64,4 @@ public class ButtonTrans : MonoBehaviour
 			transform.localScale = Vector3.MoveTowards(transform.localScale, new Vector3(0, 0, 0), speed);
 		}
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -50,8 +50,4 @@ public class CameraEnd : MonoBehaviour
 			step2 += speed / 2;
 		}
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -64,8 +64,4 @@ public class CancelEraseButton : MonoBehaviour
 	{
 		eraser.type = 0;
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -50,8 +50,4 @@ public class CenterAlign : MonoBehaviour
 		position3.z = temp3;
 		transform.position = position3;
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -25,8 +25,4 @@ public class CenterTurn : MonoBehaviour
 			rot = Mathf.MoveTowards(rot, temp, 0.1F);
 		}
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -38,8 +38,4 @@ public class CircleSet : MonoBehaviour
 		localScale2.y = scaleY;
 		transform.localScale = localScale2;
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

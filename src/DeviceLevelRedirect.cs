@@ -11,8 +11,4 @@ public class DeviceLevelRedirect : MonoBehaviour
 			Application.LoadLevel("Levels(4G)");
 		}
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -26,8 +26,4 @@ public class DistanceDisplay : MonoBehaviour
 			tm.text = "Goal: " + manager.turngoal;
 		}
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

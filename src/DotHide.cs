@@ -7,8 +7,4 @@ public class DotHide : MonoBehaviour
 	public virtual void go()
 	{
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -17,8 +17,4 @@ public class DotLayerReset : MonoBehaviour
 		{
 		}
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -29,8 +29,4 @@ public class DotScaler : MonoBehaviour
 	{
 		solved = true;
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -26,8 +26,4 @@ public class EndScore : MonoBehaviour
 	{
 		tm.text = "Score: " + newscore + "\n" + " - " + "\n" + "High Score: " + highscore;
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -71,8 +71,4 @@ public class EraseButton : MonoBehaviour
 		eraser.type = 2;
 		target.BroadcastMessage("Show");
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -48,8 +48,4 @@ public class ExpandScaler : MonoBehaviour
 		yield return new WaitForSeconds(waittime);
 		expand = true;
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -9,8 +9,4 @@ public class FPS : MonoBehaviour
 		// Pins the frame rate to 60, which the per-frame animations in Update depend on.
 		Application.targetFrameRate = 60;
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

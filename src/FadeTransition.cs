@@ -84,8 +84,4 @@ public class FadeTransition : MonoBehaviour
 			}
 		}
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

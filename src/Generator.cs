@@ -91,8 +91,4 @@ public class Generator : MonoBehaviour
 		yield return new WaitForSeconds(1);
 		Application.LoadLevel(Application.loadedLevel);
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

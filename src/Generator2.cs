@@ -43,8 +43,4 @@ public class Generator2 : MonoBehaviour
 		yield return new WaitForSeconds(0.75F);
 		Application.LoadLevel(Application.loadedLevel);
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -74,8 +74,4 @@ public class GoToEraseButton : MonoBehaviour
 			eraser.type = 1;
 		}
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -19,8 +19,4 @@ public class LengthSet : MonoBehaviour
 		localScale.x = scaleX;
 		transform.localScale = localScale;
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -114,8 +114,4 @@ public class LevelCompleteButton : MonoBehaviour
 		yield return new WaitForSeconds(1);
 		Application.LoadLevel(manager.nextlevel);
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

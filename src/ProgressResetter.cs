@@ -17,8 +17,4 @@ public class ProgressResetter : MonoBehaviour
 	public virtual void Update()
 	{
 	}
-	
-	public virtual void Main()
-	{
-	}
 }
