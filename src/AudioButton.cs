@@ -21,13 +21,12 @@ public class AudioButton : MonoBehaviour {
 	/// down.
 	/// </summary>
 	public virtual void FixedUpdate () {
-		bool run = true;
 		distance = Vector3.Distance(this.gameObject.transform.position, worldPos);
 		
 		if(Input.touchCount > 0 ){ 
 			
 			worldPos = cam.ScreenToWorldPoint(Input.GetTouch(0).position);
-			if(Input.GetTouch(0).phase == TouchPhase.Began && manager.end == run){
+			if(Input.GetTouch(0).phase == TouchPhase.Began && manager.end){
 				if(Vector3.Distance(this.gameObject.transform.position, worldPos) < radius){
 					locker = false;
 				}
@@ -48,7 +47,7 @@ public class AudioButton : MonoBehaviour {
 				if(this.renderer.material!=over){
 					this.renderer.material=over;
 				}
-				if(Input.GetTouch(0).phase == TouchPhase.Ended && manager.end == run){
+				if(Input.GetTouch(0).phase == TouchPhase.Ended && manager.end){
 					end();
 				}
 			} else {

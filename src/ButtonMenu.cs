@@ -49,9 +49,8 @@ public class ButtonMenu : MonoBehaviour {
 	/// back out, and complete takes priority.
 	/// </summary>
 	public virtual void FixedUpdate () {
-		bool run = true;
 		//checks whether the end condition has been met
-		if(manager.end == run && manager.complete == false){
+		if(manager.end && manager.complete == false){
 			//shows the menu graphics once the menu transitions onto screen
 			this.renderer.enabled = true;
 			
@@ -63,7 +62,7 @@ public class ButtonMenu : MonoBehaviour {
 		}
 		
 		//transitions the menu off screen when complete
-		if(manager.complete == run){
+		if(manager.complete){
 			if(justscale == false){
 				transform.position = Vector3.MoveTowards(transform.position ,new Vector3(0,0,0), speed);
 				transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(0,0,0), 0.1f);

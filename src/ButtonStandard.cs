@@ -22,7 +22,6 @@ public class ButtonStandard : MonoBehaviour {
 	}
 	
 	public virtual void FixedUpdate () {
-		bool been = true;
 		//determines the distance of the touch to this object's position
 		distance = Vector3.Distance(this.gameObject.transform.position, worldPos);
 		
@@ -31,7 +30,7 @@ public class ButtonStandard : MonoBehaviour {
 			worldPos = cam.ScreenToWorldPoint(Input.GetTouch(0).position);
 			
 			//a touch beginning on this button while the menu is shown unlocks it
-			if(Input.GetTouch(0).phase == TouchPhase.Began && manager.end == been){
+			if(Input.GetTouch(0).phase == TouchPhase.Began && manager.end){
 				if(Vector3.Distance(this.gameObject.transform.position, worldPos) < radius){
 					locker = false;
 				}
@@ -60,7 +59,7 @@ public class ButtonStandard : MonoBehaviour {
 				}
 			
 				//the next menu begins when the finger lifts on the button while the menu is shown
-				if(Input.GetTouch(0).phase == TouchPhase.Ended && manager.end == been){
+				if(Input.GetTouch(0).phase == TouchPhase.Ended && manager.end){
 					StartCoroutine(end());
 				}
 			} else {

@@ -40,10 +40,9 @@ public class ButtonTrans : MonoBehaviour
 	
 	public virtual void FixedUpdate()
 	{
-		bool doclear = true;
 		// The return animation runs only while the level has ended but is not yet complete, so it
 		// never fights the collapse below.
-		if ( manager.end == doclear && !manager.complete )
+		if ( manager.end && !manager.complete )
 		{
 			if ( ! justscale )
 			{
@@ -54,7 +53,7 @@ public class ButtonTrans : MonoBehaviour
 			}
 			transform.localScale = Vector3.MoveTowards(transform.localScale, scale, speed);
 		}
-		if ( manager.complete == doclear )
+		if ( manager.complete )
 		{
 			if ( ! justscale )
 			{

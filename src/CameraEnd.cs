@@ -34,8 +34,7 @@ public class CameraEnd : MonoBehaviour
 	
 	public virtual void FixedUpdate()
 	{
-		bool doclear = true;
-		if ( allow == doclear && manager.end == doclear )
+		if ( allow && manager.end )
 		{
 			// The radius is 14 and the angle advances at speed/1.5 per step; starting at step
 			// -1.57 gives an angle of about -1.05 rad.

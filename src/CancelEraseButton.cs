@@ -24,18 +24,17 @@ public class CancelEraseButton : MonoBehaviour
 	
 	public virtual void FixedUpdate()
 	{
-		bool goclear = true;
 		distance = Vector3.Distance(gameObject.transform.position, worldPos);
 		if ( Input.touchCount > 0 )
 		{
 			worldPos = cam.ScreenToWorldPoint((Vector3) Input.GetTouch(0).position);
 			// A touch that begins inside the radius unlocks the button, and one that begins
 			// outside locks it, so sliding a finger in from elsewhere never triggers it.
-			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end == goclear && Vector3.Distance(gameObject.transform.position, worldPos) < radius )
+			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end && Vector3.Distance(gameObject.transform.position, worldPos) < radius )
 			{
 				locker = false;
 			}
-			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end == goclear && Vector3.Distance(gameObject.transform.position, worldPos) > radius )
+			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end && Vector3.Distance(gameObject.transform.position, worldPos) > radius )
 			{
 				locker = true;
 			}
@@ -44,7 +43,7 @@ public class CancelEraseButton : MonoBehaviour
 			if ( Vector3.Distance(gameObject.transform.position, worldPos) < radius && !locker && eraser.type == 1 )
 			{
 				((Renderer) renderer).material = over;
-				if ( Input.GetTouch(0).phase == TouchPhase.Ended && manager.end == goclear )
+				if ( Input.GetTouch(0).phase == TouchPhase.Ended && manager.end )
 				{
 					end();
 				}

@@ -14,10 +14,9 @@ public class CenterTurn : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool goclear = true;
 		// Spins only after the level ends, at 0.1 degree per frame, so the speed depends on frame
 		// rate.
-		if ( manager.end == goclear )
+		if ( manager.end )
 		{
 			transform.rotation = Quaternion.Euler(0, rot, 0);
 			float temp = rot;

@@ -15,8 +15,7 @@ public class DotScaler : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool doclear = true;
-		if ( solved == doclear )
+		if ( solved )
 		{
 			float scaleZ = Mathf.MoveTowards(transform.localScale.z, (float)1, speed);
 			Vector3 localScale = transform.localScale;

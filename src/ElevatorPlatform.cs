@@ -36,13 +36,12 @@ public class ElevatorPlatform
 
 	public	void	FixedUpdate()
 	{
-		bool	a	=	true;
 		if	(!manager.run)
 		{
 			transform.position	=	Vector3.MoveTowards(
 				transform.position,	transport,	speed);
 		}
-		if	(manager.complete	==	a)
+		if	(manager.complete)
 		{
 			transform.position	=	Vector3.MoveTowards(
 				transform.position,	new	Vector3(

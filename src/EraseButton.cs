@@ -26,23 +26,22 @@ public class EraseButton : MonoBehaviour
 	
 	public virtual void FixedUpdate()
 	{
-		bool doclear = true;
 		distance = Vector3.Distance(gameObject.transform.position, worldPos);
 		if ( Input.touchCount > 0 )
 		{
 			worldPos = cam.ScreenToWorldPoint((Vector3) Input.GetTouch(0).position);
-			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end == doclear && Vector3.Distance(gameObject.transform.position, worldPos) < radius )
+			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end && Vector3.Distance(gameObject.transform.position, worldPos) < radius )
 			{
 				locker = false;
 			}
-			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end == doclear && Vector3.Distance(gameObject.transform.position, worldPos) > radius )
+			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end && Vector3.Distance(gameObject.transform.position, worldPos) > radius )
 			{
 				locker = true;
 			}
 			if ( Vector3.Distance(gameObject.transform.position, worldPos) < radius && !locker && eraser.type == 1 )
 			{
 				((Renderer) renderer).material = over;
-				if ( Input.GetTouch(0).phase == TouchPhase.Ended && manager.end == doclear )
+				if ( Input.GetTouch(0).phase == TouchPhase.Ended && manager.end )
 				{
 					end();
 				}

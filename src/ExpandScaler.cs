@@ -17,12 +17,11 @@ public class ExpandScaler : MonoBehaviour
 	
 	public virtual void FixedUpdate()
 	{
-		bool doclear = true;
 		float temp;
 		Vector3 temp2;
 		int resetY;
 		Vector3 temp3;
-		if ( expand == doclear )
+		if ( expand )
 		{
 			if ( transform.localScale.y < 15 )
 			{

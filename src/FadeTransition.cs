@@ -25,7 +25,6 @@ public class FadeTransition : MonoBehaviour
 	
 	public virtual void FixedUpdate()
 	{
-		bool doclear = true;
 		float temp;
 		Color temp2;
 		float alpha;
@@ -60,7 +59,7 @@ public class FadeTransition : MonoBehaviour
 		}
 		// This is not an else branch: if run is false and complete is true, both blocks move alpha
 		// in the same step.
-		if ( manager.complete == doclear )
+		if ( manager.complete )
 		{
 			if ( !inverse )
 			{

@@ -21,7 +21,6 @@ public class GoToEraseButton : MonoBehaviour
 	
 	public virtual void FixedUpdate()
 	{
-		bool doclear = true;
 		distance = Vector3.Distance(gameObject.transform.position, worldPos);
 		if ( eraser.type == 0 )
 		{
@@ -34,7 +33,7 @@ public class GoToEraseButton : MonoBehaviour
 		if ( Input.touchCount > 0 )
 		{
 			worldPos = cam.ScreenToWorldPoint((Vector3) Input.GetTouch(0).position);
-			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end == doclear && Vector3.Distance(gameObject.transform.position, worldPos) < radius )
+			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end && Vector3.Distance(gameObject.transform.position, worldPos) < radius )
 			{
 				locker = false;
 			}
@@ -43,14 +42,14 @@ public class GoToEraseButton : MonoBehaviour
 				locker = true;
 			}
 			// Before the level ends, a press on the button locks it rather than arming it.
-			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end != true && Vector3.Distance(gameObject.transform.position, worldPos) < radius )
+			if ( Input.GetTouch(0).phase == TouchPhase.Began && !manager.end && Vector3.Distance(gameObject.transform.position, worldPos) < radius )
 			{
 				locker = true;
 			}
 			if ( Vector3.Distance(gameObject.transform.position, worldPos) < radius && !locker )
 			{
 				((Renderer) renderer).material = over;
-				if ( Input.GetTouch(0).phase == TouchPhase.Ended && manager.end == doclear )
+				if ( Input.GetTouch(0).phase == TouchPhase.Ended && manager.end )
 				{
 					end();
 				}

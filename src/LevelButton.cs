@@ -27,11 +27,10 @@ public class LevelButton : MonoBehaviour {
 	}
 	
 	public virtual void FixedUpdate () {
-		bool run = true;
 		
 		//this section prevents the button from being pressed if the player drags
 		//the scroller, it locks the press until all touches lift
-		if(manager.locker == run){
+		if(manager.locker){
 			ended = true;
 		}
 		

@@ -22,10 +22,9 @@ public class LevelCompleteButton : MonoBehaviour
 	
 	public virtual void FixedUpdate()
 	{
-		bool doclear = true;
 		// While autocall is set, a new end() coroutine starts on every fixed step until the scene
 		// changes.
-		if ( autocall == doclear )
+		if ( autocall )
 		{
 			StartCoroutine_Auto(end());
 		}
@@ -33,7 +32,7 @@ public class LevelCompleteButton : MonoBehaviour
 		if ( Input.touchCount > 0 )
 		{
 			worldPos = cam.ScreenToWorldPoint((Vector3) Input.GetTouch(0).position);
-			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end == doclear && Vector3.Distance(gameObject.transform.position, worldPos) < radius )
+			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end && Vector3.Distance(gameObject.transform.position, worldPos) < radius )
 			{
 				locker = false;
 			}
@@ -43,7 +42,7 @@ public class LevelCompleteButton : MonoBehaviour
 			}
 			// A touch that begins on the button before the level ends locks it, so the same press
 			// cannot fire it after the end.
-			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end != true && Vector3.Distance(gameObject.transform.position, worldPos) < radius )
+			if ( Input.GetTouch(0).phase == TouchPhase.Began && !manager.end && Vector3.Distance(gameObject.transform.position, worldPos) < radius )
 			{
 				locker = true;
 			}
@@ -54,7 +53,7 @@ public class LevelCompleteButton : MonoBehaviour
 				{
 					renderer.material = over;
 				}
-				if ( Input.GetTouch(0).phase == TouchPhase.Ended && manager.end == doclear )
+				if ( Input.GetTouch(0).phase == TouchPhase.Ended && manager.end )
 				{
 					StartCoroutine_Auto(end());
 				}
@@ -78,13 +77,12 @@ public class LevelCompleteButton : MonoBehaviour
 	
 	public virtual IEnumerator end()
 	{
-		bool doclear = true;
 		manager.complete = true;
 		manager.run = true;
 		int tempint;
 		// The per-level best score is stored under "Data" plus the level number, and only ever
 		// raised.
-		if ( PlayerPrefs.HasKey("Data" + manager.level) == doclear )
+		if ( PlayerPrefs.HasKey("Data" + manager.level) )
 		{
 			tempint = PlayerPrefs.GetInt("Data" + manager.level);
 			if ( tempint < manager.points )
@@ -98,7 +96,7 @@ public class LevelCompleteButton : MonoBehaviour
 		}
 		int templevel;
 		// "Levels" holds the highest level reached, so replaying a lower level never lowers it.
-		if ( PlayerPrefs.HasKey("Levels") == doclear )
+		if ( PlayerPrefs.HasKey("Levels") )
 		{
 			templevel = PlayerPrefs.GetInt("Levels");
 			if ( manager.level > templevel )

@@ -25,13 +25,11 @@ public class LevelCompleteButton2 : MonoBehaviour
 	/// </summary>
 	public virtual void FixedUpdate()
 	{
-		bool a;
-		a = true;
 		distance = Vector3.Distance(gameObject.transform.position, worldPos);
 		if ((Input.touchCount > 0))
 		{
 			worldPos = cam.ScreenToWorldPoint(Input.GetTouch(0).position);
-			if ((Input.GetTouch(0).phase == TouchPhase.Began) && (manager.end == a) && !(Vector3.Distance(gameObject.transform.position, worldPos)
+			if ((Input.GetTouch(0).phase == TouchPhase.Began) && manager.end && !(Vector3.Distance(gameObject.transform.position, worldPos)
 				 >= radius))
 			{
 				locker = false;
@@ -49,7 +47,7 @@ public class LevelCompleteButton2 : MonoBehaviour
 			if (!(Vector3.Distance(gameObject.transform.position, worldPos) >= radius) && !locker)
 			{
 				renderer.material = over;
-				if ((Input.GetTouch(0).phase == TouchPhase.Ended) && (manager.end == a))
+				if ((Input.GetTouch(0).phase == TouchPhase.Ended) && manager.end)
 				{
 					StartCoroutine(end());
 				}
@@ -71,11 +69,9 @@ public class LevelCompleteButton2 : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator end()
 	{
-		bool a;
-		a = true;
 		manager.complete = true;
 		int tempint;
-		if ((PlayerPrefs.HasKey("Data" + manager.level) == a))
+		if (PlayerPrefs.HasKey("Data" + manager.level))
 		{
 			tempint = PlayerPrefs.GetInt("Data" + manager.level);
 			if ((tempint < manager.points))
@@ -88,7 +84,7 @@ public class LevelCompleteButton2 : MonoBehaviour
 			PlayerPrefs.SetInt("Data" + manager.level, manager.points);
 		}
 		int templevel;
-		if ((PlayerPrefs.HasKey("Levels") == a))
+		if (PlayerPrefs.HasKey("Levels"))
 		{
 			templevel = PlayerPrefs.GetInt("Levels");
 			if ((manager.level > templevel))

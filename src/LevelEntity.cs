@@ -17,12 +17,11 @@ public class LevelEntity : MonoBehaviour {
 	/// one.
 	/// </summary>
 	public virtual void Start () {
-		bool yes = true;
 		manager = (LevelManager) GameObject.Find("Manager").GetComponent("LevelManager");
 		// Uses the same level + levelcalibration offset as the scene index, e.g. tab 3 with
 		// calibration 2 reads Data5.
 		readstrand = "Data" + (level + manager.levelcalibration);
-			if(PlayerPrefs.HasKey(readstrand) == yes){
+			if(PlayerPrefs.HasKey(readstrand)){
 				print("READ!");
 				points = PlayerPrefs.GetInt(readstrand);
 			} else {

@@ -24,7 +24,6 @@ public class LevelEntityTransition
 	/// </summary>
 	public	void	Awake()
 	{
-		bool	em	=	true;
 		manager	=	GameObject.Find("Manager").GetComponent("LevelManager")
 			as	LevelManager;
 		transformsave	=	transform;
@@ -33,7 +32,7 @@ public class LevelEntityTransition
 		scale	=	transform.localScale;
 		// With justy only the height is flattened, so the object rises in one axis instead of
 		// growing from a point.
-		if	(justy	==	em)
+		if	(justy)
 		{
 			Vector3	s	=	transform.localScale;
 			s.y	=	0;
@@ -54,7 +53,6 @@ public class LevelEntityTransition
 
 	public	void	FixedUpdate()
 	{
-		bool	ex	=	true;
 		// Grows toward the rest pose until the manager starts running; the complete branch below
 		// then shrinks it back to the origin.
 		if	(!manager.run)
@@ -66,7 +64,7 @@ public class LevelEntityTransition
 				transform.rotation	=	Quaternion.Slerp(
 					transform.rotation,	rot,	0.1F);
 			}
-			if	(justy	==	ex)
+			if	(justy)
 			{
 				Vector3	s	=	transform.localScale;
 				s.y	=	Mathf.MoveTowards(
@@ -81,7 +79,7 @@ public class LevelEntityTransition
 		}
 		// Complete and not-run can both hold, in which case both moves apply in the same step and
 		// pull against each other.
-		if	(manager.complete	==	ex)
+		if	(manager.complete)
 		{
 			if	(!justscale)
 			{
@@ -90,7 +88,7 @@ public class LevelEntityTransition
 				transform.rotation	=	Quaternion.Slerp(
 					transform.rotation,	Quaternion.Euler(0,	0,	0),	0.1F);
 			}
-			if	(justy	==	ex)
+			if	(justy)
 			{
 				Vector3	s	=	transform.localScale;
 				s.y	=	Mathf.MoveTowards(

@@ -55,7 +55,6 @@ public class LevelScroller : MonoBehaviour {
 	}
 	
 	public virtual void FixedUpdate () {
-		bool run = true;
 		Vector3 pos;
 		// Keeps the grid between min and max even when no touch is moving it.
 		if(transform.position.y > max){
@@ -79,7 +78,7 @@ public class LevelScroller : MonoBehaviour {
 				setpos = transform.position;
 				allow = true;
 			}
-			if(allow == run){
+			if(allow){
 				pos = transform.position;
 				pos.y = setpos.y + (worldPos.y - pointercal.y);
 				transform.position = pos;

@@ -60,9 +60,8 @@ public class Line
 	/// </summary>
 	public	void	Update()
 	{
-		bool	eo	=	true;
 		Quaternion	a;
-		if	(solved	==	eo)
+		if	(solved)
 		{
 			midpoint	=	(anchor1.position	+	anchor2.position)	/
 				2;

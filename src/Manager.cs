@@ -37,7 +37,6 @@ public class Manager
 
 	public	void	Awake()
 	{
-		bool	x	=	true;
 		allowsound	=	PlayerPrefs.GetInt("Sound");
 		CenterAlign	a	=	GameObject.Find(
 			"Center").GetComponent(
@@ -47,7 +46,7 @@ public class Manager
 		turns	=	0;
 		// In arcade the manager persists across reloads; a second copy destroys itself so only the
 		// first survives.
-		if	(arcade	==	x)
+		if	(arcade)
 		{
 			allowreload	=	true;
 			UnityEngine.Object.DontDestroyOnLoad(
@@ -75,8 +74,7 @@ public class Manager
 
 	public	void	FixedUpdate()
 	{
-		bool	a	=	true;
-		if	(arcade	==	a)
+		if	(arcade)
 		{
 			// Remaining time is maxtime minus elapsed time plus any bonus; for example 60 − 20 + 6
 			// = 46.
@@ -88,7 +86,7 @@ public class Manager
 				UnityEngine.Object.Destroy(gameObject);
 			}
 			if	(Application.loadedLevelName	!=
-				"Arcade"	&&	arcade	==	a)
+				"Arcade"	&&	arcade)
 			{
 				UnityEngine.Object.Destroy(gameObject);
 			}
@@ -123,7 +121,7 @@ public class Manager
 			}
 			// allowreload is cleared first so that only one reload coroutine starts per cleared
 			// board.
-			if	(arcade	==	a	&&	allowreload	==	a)
+			if	(arcade	&&	allowreload)
 			{
 				allowreload	=	false;
 				StartCoroutine(arcadeload());

@@ -23,20 +23,19 @@ public class MenuButton
 
 	public	void	FixedUpdate()
 	{
-		bool	eo	=	true;
 		distance	=	Vector3.Distance(
 			gameObject.transform.position,	worldPos);
 		if	(Input.touchCount	>	0)
 		{
 			// The touch position updates only after the level ends; a touch that begins before the
 			// end locks the button.
-			if	(manager.end	==	eo)
+			if	(manager.end)
 			{
 				worldPos	=	cam.ScreenToWorldPoint(
 					Input.GetTouch(0).position);
 			}
 			if	(Input.GetTouch(0).phase	==
-				TouchPhase.Began	&&	manager.end	==	eo	&&
+				TouchPhase.Began	&&	manager.end	&&
 				Vector3.Distance(
 				gameObject.transform.position,
 				worldPos)	<	radius)
@@ -68,7 +67,7 @@ public class MenuButton
 					renderer.material	=	over;
 				}
 				if	(Input.GetTouch(0).phase	==
-					TouchPhase.Ended	&&	manager.end	==	eo)
+					TouchPhase.Ended	&&	manager.end)
 				{
 					StartCoroutine(end());
 				}
@@ -92,13 +91,11 @@ public class MenuButton
 
 	public	IEnumerator	end()
 	{
-		bool	a	=	true;
 		manager.complete	=	true;
 		int	tempint;
 		// Keeps the best points per level under the key "Data" plus the level number, writing only
 		// on a first score or an improvement.
-		if	(PlayerPrefs.HasKey("Data"	+	manager.level)	==
-			a)
+		if	(PlayerPrefs.HasKey("Data"	+	manager.level))
 		{
 			tempint	=	PlayerPrefs.GetInt(
 				"Data"	+	manager.level);
@@ -115,7 +112,7 @@ public class MenuButton
 		}
 		int	templevel;
 		// "Levels" holds the highest level number finished.
-		if	(PlayerPrefs.HasKey("Levels")	==	a)
+		if	(PlayerPrefs.HasKey("Levels"))
 		{
 			templevel	=	PlayerPrefs.GetInt("Levels");
 			if	(manager.level	>	templevel)

@@ -25,13 +25,12 @@ public class MenuGUI : MonoBehaviour {
 	/// manager.end is true.
 	/// </summary>
 	public virtual void FixedUpdate () {
-		bool been = true;
 		if(Input.touchCount > 0 ){ 
 			//calibrates the screenspace where the player touches to the worldspace where the object exists
 			worldPos = cam.ScreenToWorldPoint(Input.GetTouch(0).position);
 			
 			//a touch beginning on this button while the menu is shown unlocks it
-			if(Input.GetTouch(0).phase == TouchPhase.Began && manager.end == been){
+			if(Input.GetTouch(0).phase == TouchPhase.Began && manager.end){
 				if(Vector3.Distance(this.gameObject.transform.position, worldPos) < radius){
 					locker = false;
 				}
@@ -58,7 +57,7 @@ public class MenuGUI : MonoBehaviour {
 				this.renderer.material=over;
 			
 				//the next menu begins when the finger lifts on the button while the menu is shown
-				if(Input.GetTouch(0).phase == TouchPhase.Ended && manager.end == been){
+				if(Input.GetTouch(0).phase == TouchPhase.Ended && manager.end){
 					StartCoroutine(end());
 				}
 			} else {
@@ -75,12 +74,11 @@ public class MenuGUI : MonoBehaviour {
 	/// Saves the score before the level is loaded, so it is written even if the load is quick.
 	/// </summary>
 	public virtual IEnumerator end(){
-		bool been = true;
 		manager.complete = true;
 		manager.run = true;
 		int tempint = 0;
 		// Keeps the best score only: a lower points value never overwrites Data(level).
-		if(PlayerPrefs.HasKey("Data" + manager.level)==been){
+		if(PlayerPrefs.HasKey("Data" + manager.level)){
 			tempint = PlayerPrefs.GetInt("Data" + manager.level);
 			if(tempint < manager.points){
 				PlayerPrefs.SetInt("Data"+manager.level,manager.points);
@@ -91,7 +89,7 @@ public class MenuGUI : MonoBehaviour {
 		
 		int templevel = 0;
 		// Levels only grows; finishing an earlier level does not lower the saved progress.
-		if(PlayerPrefs.HasKey("Levels") == been){
+		if(PlayerPrefs.HasKey("Levels")){
 			templevel = PlayerPrefs.GetInt("Levels");
 			if(manager.level > templevel){
 				PlayerPrefs.SetInt("Levels",manager.level);

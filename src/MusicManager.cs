@@ -23,8 +23,7 @@ public class MusicManager
 
 	public	void	FixedUpdate()
 	{
-		bool	a	=	true;
-		if	(allow	==	a)
+		if	(allow)
 		{
 			StartCoroutine(Player());
 		}

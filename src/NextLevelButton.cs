@@ -23,21 +23,20 @@ public class NextLevelButton
 
 	public	void	FixedUpdate()
 	{
-		bool	eio	=	true;
 		distance	=	Vector3.Distance(
 			gameObject.transform.position,	worldPos);
 		if	(Input.touchCount	>	0)
 		{
 			// The touch position only updates while paused, so the button responds only while
 			// paused.
-			if	(manager.pause	==	eio)
+			if	(manager.pause)
 			{
 				worldPos	=	cam.ScreenToWorldPoint(
 					Input.GetTouch(0).position);
 			}
 			if	(Input.GetTouch(0).phase	==
 				TouchPhase.Began	&&
-				manager.pause	==	eio	&&
+				manager.pause	&&
 				Vector3.Distance(
 				gameObject.transform.position,
 				worldPos)	<	radius)
@@ -46,7 +45,7 @@ public class NextLevelButton
 			}
 			if	(Input.GetTouch(0).phase	==
 				TouchPhase.Began	&&
-				manager.pause	==	eio	&&
+				manager.pause	&&
 				Vector3.Distance(
 				gameObject.transform.position,
 				worldPos)	>	radius)
@@ -60,7 +59,7 @@ public class NextLevelButton
 				renderer.material	=	over;
 				if	(Input.GetTouch(0).phase	==
 					TouchPhase.Ended	&&
-					manager.pause	==	eio)
+					manager.pause)
 				{
 					StartCoroutine(end());
 				}

@@ -23,7 +23,6 @@ public class OptionsButton
 
 	public	void	FixedUpdate()
 	{
-		bool	eo	=	true;
 		if	(Input.touchCount	>	0)
 		{
 			worldPos	=	cam.ScreenToWorldPoint(
@@ -31,7 +30,7 @@ public class OptionsButton
 			// Press and release are both accepted only after the level has ended.
 			if	(Input.GetTouch(0).phase	==
 				TouchPhase.Began	&&
-				manager.end	==	eo	&&
+				manager.end	&&
 				Vector3.Distance(
 				gameObject.transform.position,
 				worldPos)	<	radius)
@@ -39,7 +38,7 @@ public class OptionsButton
 				locker	=	false;
 			}
 			if	(Input.GetTouch(0).phase	==
-				TouchPhase.Began	&&	manager.end	==	eo	&&
+				TouchPhase.Began	&&	manager.end	&&
 				Vector3.Distance(
 				gameObject.transform.position,
 				worldPos)	>	radius)
@@ -53,7 +52,7 @@ public class OptionsButton
 				renderer.material	=	over;
 				if	(Input.GetTouch(0).phase	==
 					TouchPhase.Ended	&&
-					manager.end	==	eo)
+					manager.end)
 				{
 					StartCoroutine(end());
 				}

@@ -25,7 +25,6 @@ public class PauseButton
 
 	public	void	FixedUpdate()
 	{
-		bool	eo	=	true;
 		distance	=	worldPos.y;
 		if	(Input.touchCount	>	0)
 		{
@@ -55,7 +54,7 @@ public class PauseButton
 		}
 		// Paused sets radius to −50, which widens the band so more of the screen unpauses;
 		// unpaused uses 80.
-		if	(manager.pause	==	eo)
+		if	(manager.pause)
 		{
 			radius	=	-50;
 		}

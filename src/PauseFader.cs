@@ -22,9 +22,8 @@ public class PauseFader : MonoBehaviour {
 	/// 7 steps.
 	/// </summary>
 	public virtual void FixedUpdate () {
-		bool bool_0 = true;
 		//determines whether to show this background or not
-		if(manager.pause == bool_0 && !(manager.end) && !(manager.complete)){
+		if(manager.pause && !(manager.end) && !(manager.complete)){
 			float tempAlpha = Mathf.MoveTowards(this.renderer.material.color.a,0.5f,0.075f);
 			//appends the alpha of the object to be seen in the pause menu
 			Color color = this.renderer.material.color;
@@ -34,7 +33,7 @@ public class PauseFader : MonoBehaviour {
 		
 		// Any of these conditions makes it fade back to 0, and they can hold in the same step as
 		// the fade in, which they then override.
-		if(!(manager.pause) || manager.end == bool_0 || manager.complete == bool_0){
+		if(!(manager.pause) || manager.end || manager.complete){
 			float tempAlpha = Mathf.MoveTowards(this.renderer.material.color.a, 0,0.075f);
 			//fades alpha out when the pause menu is left
 			Color color = this.renderer.material.color;

@@ -40,9 +40,8 @@ public class PauseTransition : MonoBehaviour {
 	/// and never lands exactly.
 	/// </summary>
 	public virtual void FixedUpdate () {
-		bool run = true;
 		//slides onto the screen while the game is paused
-		if(manager.pause == run && !(manager.complete)){
+		if(manager.pause && !(manager.complete)){
 			if(!justscale){
 				transform.position = Vector3.MoveTowards(transform.position ,transport, speed);
 				transform.rotation = Quaternion.Slerp(transform.rotation, rot, 0.1f);
@@ -51,7 +50,7 @@ public class PauseTransition : MonoBehaviour {
 		}
 		
 		//slides off the screen when the pause ends or the level is complete
-		if(!(manager.pause) || manager.complete == run){
+		if(!(manager.pause) || manager.complete){
 			if(!justscale){
 				transform.position = Vector3.MoveTowards(transform.position ,new Vector3(0,0,0), speed);
 				transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(0,0,0), 0.1f);

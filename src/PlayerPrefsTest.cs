@@ -9,8 +9,7 @@ public class PlayerPrefsTest : MonoBehaviour {
 	/// Creates the Levels key with 0 when missing, so later reads always find a value.
 	/// </summary>
 	public virtual void Start () {
-		bool been = true;
-		if(PlayerPrefs.HasKey("Levels") == been){
+		if(PlayerPrefs.HasKey("Levels")){
 			levels = PlayerPrefs.GetInt("Levels");
 		} else {
 			PlayerPrefs.SetInt("Levels", 0);

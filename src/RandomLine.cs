@@ -58,9 +58,7 @@ public class RandomLine : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool a;
-		a = true;
-		if ((solved == a))
+		if (solved)
 		{
 			midpoint = (anchor1.position + anchor2.position) / 2;
 			distance = Vector3.Distance(anchor1.position, anchor2.position);

@@ -27,10 +27,9 @@ public class ResultIndicator
 
 	public	void	FixedUpdate()
 	{
-		bool	a	=	true;
 		// Runs once per level end: allow is cleared here so the material and points are applied
 		// only once.
-		if	(manager.end	==	a	&&	allow	==	a)
+		if	(manager.end	&&	allow)
 		{
 			allow	=	false;
 			// Meeting the turn goal, turns at or below turngoal, shows the goal material and earns
@@ -45,7 +44,7 @@ public class ResultIndicator
 			}
 			StartCoroutine(go());
 		}
-		if	(grow	==	a)
+		if	(grow)
 		{
 			// Grows by 0.25 per step, so it reaches 0.75 in three steps.
 			transform.localScale	=	Vector3.MoveTowards(

@@ -25,14 +25,13 @@ public class ScoreGrowth
 
 	public	void	FixedUpdate()
 	{
-		bool	a	=	true;
 		// Adds one point once when the level ends, then grows the display after waittime.
-		if	(manager.end	==	a	&&	allow	==	a)
+		if	(manager.end	&&	allow)
 		{
 			allow	=	false;
 			StartCoroutine(go());
 		}
-		if	(grow	==	a)
+		if	(grow)
 		{
 			transform.localScale	=	Vector3.MoveTowards(
 				transform.localScale,	new	Vector3(.75f,	.75f,	.75f),

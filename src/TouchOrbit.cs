@@ -46,7 +46,7 @@ public class TouchOrbit : MonoBehaviour
 		angles = transform.eulerAngles;
 		x = angles.y;
 		y = angles.x;
-		if ((rigidbody))
+		if (rigidbody)
 		{
 			rigidbody.freezeRotation = true;
 		}
@@ -55,10 +55,8 @@ public class TouchOrbit : MonoBehaviour
 	public virtual void LateUpdate()
 	{
 		TouchOrbit s;
-		bool a;
-		a = true;
 		// After the level ends, the orbit switches itself off unless turnallow is set.
-		if (((manager.end == a)) && !(turnallow))
+		if (manager.end && !(turnallow))
 		{
 			s = null;
 			s = (TouchOrbit)gameObject.GetComponent("TouchOrbit");

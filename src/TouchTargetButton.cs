@@ -25,18 +25,16 @@ public class TouchTargetButton : MonoBehaviour
 	/// </summary>
 	public virtual void FixedUpdate()
 	{
-		bool a;
-		a = true;
 		distance = Vector3.Distance(gameObject.transform.position, worldPos);
 		if ((Input.touchCount > 0))
 		{
 			worldPos = cam.ScreenToWorldPoint(Input.GetTouch(0).position);
-			if ((Input.GetTouch(0).phase == TouchPhase.Began) && (manager.pause == a) && !(Vector3.Distance(gameObject.transform.position, worldPos)
+			if ((Input.GetTouch(0).phase == TouchPhase.Began) && manager.pause && !(Vector3.Distance(gameObject.transform.position, worldPos)
 				 >= radius))
 			{
 				locker = false;
 			}
-			if ((Input.GetTouch(0).phase == TouchPhase.Began) && (manager.pause == a) && !(Vector3.Distance(gameObject.transform.position, worldPos)
+			if ((Input.GetTouch(0).phase == TouchPhase.Began) && manager.pause && !(Vector3.Distance(gameObject.transform.position, worldPos)
 				 <= radius))
 			{
 				locker = true;
@@ -44,7 +42,7 @@ public class TouchTargetButton : MonoBehaviour
 			if (!(Vector3.Distance(gameObject.transform.position, worldPos) >= radius) && !locker)
 			{
 				renderer.material = over;
-				if ((Input.GetTouch(0).phase == TouchPhase.Ended) && (manager.pause == a))
+				if ((Input.GetTouch(0).phase == TouchPhase.Ended) && manager.pause)
 				{
 					StartCoroutine(end());
 				}

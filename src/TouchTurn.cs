@@ -21,8 +21,6 @@ public class TouchTurn : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool a;
-		a = true;
 		if ((Input.touchCount > 0))
 		{
 			worldPos = Input.GetTouch(0).position;
@@ -32,7 +30,7 @@ public class TouchTurn : MonoBehaviour
 				savetouch = worldPos;
 				allow = true;
 			}
-			if ((allow == a))
+			if (allow)
 			{
 				transform.rotation = Quaternion.Euler(transsave.eulerAngles.x + (worldPos.y - savetouch.y),
 					transsave.eulerAngles.y + (worldPos.x - savetouch.x), 0);

@@ -42,8 +42,6 @@ public class Transition : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool a;
-		a = true;
 		if (!(manager.run))
 		{
 			if (!(justscale))
@@ -53,7 +51,7 @@ public class Transition : MonoBehaviour
 			}
 			transform.localScale = Vector3.MoveTowards(transform.localScale, scale, speed);
 		}
-		if (((manager.complete == a)) && !(onsolved))
+		if (manager.complete && !(onsolved))
 		{
 			if (!(justscale))
 			{
@@ -62,7 +60,7 @@ public class Transition : MonoBehaviour
 			}
 			transform.localScale = Vector3.MoveTowards(transform.localScale, new Vector3(0, 0, 0), speed);
 		}
-		if (((onsolved == a)) && ((manager.end == a)))
+		if (onsolved && manager.end)
 		{
 			if (!(justscale))
 			{

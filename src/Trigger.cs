@@ -46,10 +46,7 @@ public class Trigger : MonoBehaviour
 	/// </summary>
 	public virtual void FixedUpdate()
 	{
-		bool a;
-		a = true;
-		if (!(Vector3.Distance(transform.position, source.position) >= radius) && !(first) && ((manager.run
-			 == a)) && !(manager.pause))
+		if (!(Vector3.Distance(transform.position, source.position) >= radius) && !(first) && manager.run && !(manager.pause))
 		{
 			StartCoroutine(Call());
 		}
@@ -64,7 +61,7 @@ public class Trigger : MonoBehaviour
 		}
 		else
 		{
-			if ((depthlock == a))
+			if (depthlock)
 			{
 				mid = false;
 				target.BroadcastMessage("off");

@@ -32,10 +32,8 @@ public class TriggerResult : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		bool a;
-		a = true;
 		Vector3 scale;
-		if ((allow == a))
+		if (allow)
 		{
 			if ((transform.localScale.x != hold.x + mod))
 			{

@@ -17,10 +17,9 @@ public class VictorySound : MonoBehaviour
 		}
 
 		public void Update () {
-			var check = true; 
 			// allow is cleared inside the coroutine, so the win sound starts only once per
 			// instance.
-			if(allow == check && manager.count == 0 && manager.end == check && !manager.complete && !manager.pause)
+			if(allow && manager.count == 0 && manager.end && !manager.complete && !manager.pause)
 			StartCoroutine(player());
 		}
 
