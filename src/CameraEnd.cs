@@ -22,7 +22,7 @@ public class CameraEnd : MonoBehaviour
 		manager = (Manager) GameObject.Find("Manager").GetComponent("Manager");
 		// Expects a child named "Point light" with a Light, dimmed here to 0.25.
 		Transform pointLight = transform.FindChild("Point light");
-		((Light) pointLight.light).intensity = 0.25F;
+		pointLight.light.intensity = 0.25F;
 		ydirection = 1;
 		step = - 1.57F;
 		step2 = 1.57F;

@@ -27,7 +27,7 @@ public class CancelEraseButton : MonoBehaviour
 		distance = Vector3.Distance(gameObject.transform.position, worldPos);
 		if ( Input.touchCount > 0 )
 		{
-			worldPos = cam.ScreenToWorldPoint((Vector3) Input.GetTouch(0).position);
+			worldPos = cam.ScreenToWorldPoint(Input.GetTouch(0).position);
 			// A touch that begins inside the radius unlocks the button, and one that begins
 			// outside locks it, so sliding a finger in from elsewhere never triggers it.
 			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end && Vector3.Distance(gameObject.transform.position, worldPos) < radius )
@@ -42,7 +42,7 @@ public class CancelEraseButton : MonoBehaviour
 			// while hidden or after erasing.
 			if ( Vector3.Distance(gameObject.transform.position, worldPos) < radius && !locker && eraser.type == 1 )
 			{
-				((Renderer) renderer).material = over;
+				renderer.material = over;
 				if ( Input.GetTouch(0).phase == TouchPhase.Ended && manager.end )
 				{
 					end();
@@ -50,12 +50,12 @@ public class CancelEraseButton : MonoBehaviour
 			}
 			else
 			{
-				((Renderer) renderer).material = standard;
+				renderer.material = standard;
 			}
 		}
 		else
 		{
-			((Renderer) renderer).material = standard;
+			renderer.material = standard;
 		}
 	}
 	

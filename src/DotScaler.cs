@@ -17,7 +17,7 @@ public class DotScaler : MonoBehaviour
 	{
 		if ( solved )
 		{
-			float scaleZ = Mathf.MoveTowards(transform.localScale.z, (float)1, speed);
+			float scaleZ = Mathf.MoveTowards(transform.localScale.z, 1, speed);
 			Vector3 localScale = transform.localScale;
 			localScale.z = scaleZ;
 			transform.localScale = localScale;

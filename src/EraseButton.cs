@@ -29,7 +29,7 @@ public class EraseButton : MonoBehaviour
 		distance = Vector3.Distance(gameObject.transform.position, worldPos);
 		if ( Input.touchCount > 0 )
 		{
-			worldPos = cam.ScreenToWorldPoint((Vector3) Input.GetTouch(0).position);
+			worldPos = cam.ScreenToWorldPoint(Input.GetTouch(0).position);
 			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end && Vector3.Distance(gameObject.transform.position, worldPos) < radius )
 			{
 				locker = false;
@@ -40,7 +40,7 @@ public class EraseButton : MonoBehaviour
 			}
 			if ( Vector3.Distance(gameObject.transform.position, worldPos) < radius && !locker && eraser.type == 1 )
 			{
-				((Renderer) renderer).material = over;
+				renderer.material = over;
 				if ( Input.GetTouch(0).phase == TouchPhase.Ended && manager.end )
 				{
 					end();
@@ -48,12 +48,12 @@ public class EraseButton : MonoBehaviour
 			}
 			else
 			{
-				((Renderer) renderer).material = standard;
+				renderer.material = standard;
 			}
 		}
 		else
 		{
-			((Renderer) renderer).material = standard;
+			renderer.material = standard;
 		}
 	}
 	

@@ -28,7 +28,7 @@ public class Generator : MonoBehaviour
 		for ( int j = 0; j < ammount; j++ )
 		{
 			Step();
-			GameObject temp = (GameObject) Instantiate(nextspawn);
+			Instantiate(nextspawn);
 		}
 	}
 	

@@ -18,7 +18,7 @@ public class Generator2 : MonoBehaviour
 		manager.count = ammount;
 		manager.nextlevel = Application.loadedLevel;
 		Step();
-		GameObject temp = (GameObject) Instantiate(nextspawn, new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.Euler(UnityEngine.Random.Range(0, 361), UnityEngine.Random.Range(0, 361), UnityEngine.Random.Range(0, 361)));
+		Instantiate(nextspawn, transform.position, Quaternion.Euler(UnityEngine.Random.Range(0, 361), UnityEngine.Random.Range(0, 361), UnityEngine.Random.Range(0, 361)));
 	}
 	
 	public virtual void Update()

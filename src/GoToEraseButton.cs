@@ -24,15 +24,15 @@ public class GoToEraseButton : MonoBehaviour
 		distance = Vector3.Distance(gameObject.transform.position, worldPos);
 		if ( eraser.type == 0 )
 		{
-			((Renderer) renderer).enabled = true;
+			renderer.enabled = true;
 		}
 		else
 		{
-			((Renderer) renderer).enabled = false;
+			renderer.enabled = false;
 		}
 		if ( Input.touchCount > 0 )
 		{
-			worldPos = cam.ScreenToWorldPoint((Vector3) Input.GetTouch(0).position);
+			worldPos = cam.ScreenToWorldPoint(Input.GetTouch(0).position);
 			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end && Vector3.Distance(gameObject.transform.position, worldPos) < radius )
 			{
 				locker = false;
@@ -48,7 +48,7 @@ public class GoToEraseButton : MonoBehaviour
 			}
 			if ( Vector3.Distance(gameObject.transform.position, worldPos) < radius && !locker )
 			{
-				((Renderer) renderer).material = over;
+				renderer.material = over;
 				if ( Input.GetTouch(0).phase == TouchPhase.Ended && manager.end )
 				{
 					end();
@@ -56,12 +56,12 @@ public class GoToEraseButton : MonoBehaviour
 			}
 			else
 			{
-				((Renderer) renderer).material = standard;
+				renderer.material = standard;
 			}
 		}
 		else
 		{
-			((Renderer) renderer).material = standard;
+			renderer.material = standard;
 		}
 	}
 	

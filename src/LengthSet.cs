@@ -14,7 +14,7 @@ public class LengthSet : MonoBehaviour
 	public virtual void Update()
 	{
 		// A maximum step of 8 makes the X scale reach manager.percent almost at once.
-		float scaleX = Mathf.MoveTowards(transform.localScale.x, manager.percent, (float)8);
+		float scaleX = Mathf.MoveTowards(transform.localScale.x, manager.percent, 8);
 		Vector3 localScale = transform.localScale;
 		localScale.x = scaleX;
 		transform.localScale = localScale;

@@ -31,7 +31,7 @@ public class LevelCompleteButton : MonoBehaviour
 		distance = Vector3.Distance(gameObject.transform.position, worldPos);
 		if ( Input.touchCount > 0 )
 		{
-			worldPos = cam.ScreenToWorldPoint((Vector3) Input.GetTouch(0).position);
+			worldPos = cam.ScreenToWorldPoint(Input.GetTouch(0).position);
 			if ( Input.GetTouch(0).phase == TouchPhase.Began && manager.end && Vector3.Distance(gameObject.transform.position, worldPos) < radius )
 			{
 				locker = false;
