@@ -37,17 +37,14 @@ public class CenterAlign : MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		// Dividing by damping (8) keeps each offset within ±0.125.
-		float temp = Mathf.Cos(Time.time * rand1) / damping;
 		Vector3 position = transform.position;
-		position.x = temp;
+		position.x = Mathf.Cos(Time.time * rand1) / damping;
 		transform.position = position;
-		float temp2 = Mathf.Sin(Time.time * rand2) / damping;
 		Vector3 position2 = transform.position;
-		position2.y = temp2;
+		position2.y = Mathf.Sin(Time.time * rand2) / damping;
 		transform.position = position2;
-		float temp3 = Mathf.Cos(Time.time * rand3) / damping;
 		Vector3 position3 = transform.position;
-		position3.z = temp3;
+		position3.z = Mathf.Cos(Time.time * rand3) / damping;
 		transform.position = position3;
 	}
 }

@@ -19,9 +19,7 @@ public class CenterTurn : MonoBehaviour
 		if ( manager.end )
 		{
 			transform.rotation = Quaternion.Euler(0, rot, 0);
-			float temp = rot;
-			temp += 5;
-			rot = Mathf.MoveTowards(rot, temp, 0.1F);
+			rot = Mathf.MoveTowards(rot, rot + 5, 0.1F);
 		}
 	}
 }

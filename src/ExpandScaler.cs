@@ -17,28 +17,25 @@ public class ExpandScaler : MonoBehaviour
 	
 	public virtual void FixedUpdate()
 	{
-		float temp;
-		Vector3 temp2;
-		int resetY;
-		Vector3 temp3;
+		float height;
+		Vector3 scale;
 		if ( expand )
 		{
 			if ( transform.localScale.y < 15 )
 			{
-				temp = transform.localScale.y + 0.75F;
-				temp2 = transform.localScale;
-				temp2.y = temp;
-				transform.localScale = temp2;
+				height = transform.localScale.y + 0.75F;
+				scale = transform.localScale;
+				scale.y = height;
+				transform.localScale = scale;
 			}
 		}
 		// This check runs even when expand is false, so any Y above 15 is reset to 1.
 		if ( transform.localScale.y > 15 )
 		{
 			expand = false;
-			resetY = 1;
-			temp3 = transform.localScale;
-			temp3.y = resetY;
-			transform.localScale = temp3;
+			scale = transform.localScale;
+			scale.y = 1;
+			transform.localScale = scale;
 		}
 	}
 	

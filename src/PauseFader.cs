@@ -8,12 +8,9 @@ public class PauseFader : MonoBehaviour {
 		manager = (Manager) GameObject.Find("Manager").GetComponent("Manager");
 		//appends the alpha of the object to 0, since it only needs to be seen in the pause menu
 		//and not otherwise
-		int a = 0;
 		Color color = this.renderer.material.color;
-        // The assignment sets color.a to 0 before it is copied, so the object starts fully
-        // transparent.
-        float tempAlpha = color.a = a;
-        color.a=tempAlpha; this.renderer.material.color = color;
+		color.a = 0;
+		this.renderer.material.color = color;
 		this.renderer.enabled = true;
 	}
 	

@@ -54,13 +54,11 @@ public class TouchOrbit : MonoBehaviour
 	
 	public virtual void LateUpdate()
 	{
-		TouchOrbit s;
 		// After the level ends, the orbit switches itself off unless turnallow is set.
 		if (manager.end && !(turnallow))
 		{
-			s = null;
-			s = (TouchOrbit)gameObject.GetComponent("TouchOrbit");
-			s.enabled = false;
+			TouchOrbit orbit = (TouchOrbit)gameObject.GetComponent("TouchOrbit");
+			orbit.enabled = false;
 		}
 		Touch touch1;
 		Touch touch2;
