@@ -50,36 +50,36 @@ public class Generator : MonoBehaviour
 		if ( colorstep == 1 )
 		{
 			// Range(1, 3) returns 1 or 2, choosing between the two prefabs of the step's color.
-			int temp2 = UnityEngine.Random.Range(1, 3);
-			if ( temp2 == 1 )
+			int choice = UnityEngine.Random.Range(1, 3);
+			if ( choice == 1 )
 			{
 				nextspawn = red1;
 			}
-			if ( temp2 == 2 )
+			if ( choice == 2 )
 			{
 				nextspawn = red2;
 			}
 		}
 		if ( colorstep == 2 )
 		{
-			int temp3 = UnityEngine.Random.Range(1, 3);
-			if ( temp3 == 1 )
+			int choice = UnityEngine.Random.Range(1, 3);
+			if ( choice == 1 )
 			{
 				nextspawn = green1;
 			}
-			if ( temp3 == 2 )
+			if ( choice == 2 )
 			{
 				nextspawn = green2;
 			}
 		}
 		if ( colorstep == 3 )
 		{
-			int temp4 = UnityEngine.Random.Range(1, 3);
-			if ( temp4 == 1 )
+			int choice = UnityEngine.Random.Range(1, 3);
+			if ( choice == 1 )
 			{
 				nextspawn = blue1;
 			}
-			if ( temp4 == 2 )
+			if ( choice == 2 )
 			{
 				nextspawn = blue2;
 			}

@@ -79,13 +79,13 @@ public class LevelCompleteButton : MonoBehaviour
 	{
 		manager.complete = true;
 		manager.run = true;
-		int tempint;
+		int savedpoints;
 		// The per-level best score is stored under "Data" plus the level number, and only ever
 		// raised.
 		if ( PlayerPrefs.HasKey("Data" + manager.level) )
 		{
-			tempint = PlayerPrefs.GetInt("Data" + manager.level);
-			if ( tempint < manager.points )
+			savedpoints = PlayerPrefs.GetInt("Data" + manager.level);
+			if ( savedpoints < manager.points )
 			{
 				PlayerPrefs.SetInt("Data" + manager.level, manager.points);
 			}
@@ -94,12 +94,12 @@ public class LevelCompleteButton : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("Data" + manager.level, manager.points);
 		}
-		int templevel;
+		int savedlevel;
 		// "Levels" holds the highest level reached, so replaying a lower level never lowers it.
 		if ( PlayerPrefs.HasKey("Levels") )
 		{
-			templevel = PlayerPrefs.GetInt("Levels");
-			if ( manager.level > templevel )
+			savedlevel = PlayerPrefs.GetInt("Levels");
+			if ( manager.level > savedlevel )
 			{
 				PlayerPrefs.SetInt("Levels", manager.level);
 			}

@@ -70,11 +70,11 @@ public class LevelCompleteButton2 : MonoBehaviour
 	public virtual IEnumerator end()
 	{
 		manager.complete = true;
-		int tempint;
+		int savedpoints;
 		if (PlayerPrefs.HasKey("Data" + manager.level))
 		{
-			tempint = PlayerPrefs.GetInt("Data" + manager.level);
-			if ((tempint < manager.points))
+			savedpoints = PlayerPrefs.GetInt("Data" + manager.level);
+			if ((savedpoints < manager.points))
 			{
 				PlayerPrefs.SetInt("Data" + manager.level, manager.points);
 			}
@@ -83,11 +83,11 @@ public class LevelCompleteButton2 : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("Data" + manager.level, manager.points);
 		}
-		int templevel;
+		int savedlevel;
 		if (PlayerPrefs.HasKey("Levels"))
 		{
-			templevel = PlayerPrefs.GetInt("Levels");
-			if ((manager.level > templevel))
+			savedlevel = PlayerPrefs.GetInt("Levels");
+			if ((manager.level > savedlevel))
 			{
 				PlayerPrefs.SetInt("Levels", manager.level);
 			}

@@ -60,7 +60,7 @@ public class Line
 	/// </summary>
 	public	void	Update()
 	{
-		Quaternion	a;
+		Quaternion	rotation;
 		if	(solved)
 		{
 			midpoint	=	(anchor1.position	+	anchor2.position)	/
@@ -75,11 +75,11 @@ public class Line
 			s.z	=	Mathf.MoveTowards(
 				transform.localScale.z,	distance,	speed);
 			transform.localScale	=	s;
-			a	=	Quaternion.LookRotation(
+			rotation	=	Quaternion.LookRotation(
 				anchor1.position	-
 				transform.position);
 			transform.rotation	=	Quaternion.Slerp(
-				transform.rotation,	a,	Time.deltaTime	*
+				transform.rotation,	rotation,	Time.deltaTime	*
 				damping);
 		}
 	}

@@ -38,10 +38,10 @@ public class Manager
 	public	void	Awake()
 	{
 		allowsound	=	PlayerPrefs.GetInt("Sound");
-		CenterAlign	a	=	GameObject.Find(
+		CenterAlign	align	=	GameObject.Find(
 			"Center").GetComponent(
 			"CenterAlign")	as	CenterAlign;
-		a.enabled	=	true;
+		align.enabled	=	true;
 		turnlock	=	false;
 		turns	=	0;
 		// In arcade the manager persists across reloads; a second copy destroys itself so only the

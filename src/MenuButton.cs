@@ -92,14 +92,14 @@ public class MenuButton
 	public	IEnumerator	end()
 	{
 		manager.complete	=	true;
-		int	tempint;
+		int	savedpoints;
 		// Keeps the best points per level under the key "Data" plus the level number, writing only
 		// on a first score or an improvement.
 		if	(PlayerPrefs.HasKey("Data"	+	manager.level))
 		{
-			tempint	=	PlayerPrefs.GetInt(
+			savedpoints	=	PlayerPrefs.GetInt(
 				"Data"	+	manager.level);
-			if	(tempint	<	manager.points)
+			if	(savedpoints	<	manager.points)
 			{
 				PlayerPrefs.SetInt("Data"	+	
 					manager.level,	manager.points);
@@ -110,12 +110,12 @@ public class MenuButton
 			PlayerPrefs.SetInt("Data"	+	manager.level,
 				manager.points);
 		}
-		int	templevel;
+		int	savedlevel;
 		// "Levels" holds the highest level number finished.
 		if	(PlayerPrefs.HasKey("Levels"))
 		{
-			templevel	=	PlayerPrefs.GetInt("Levels");
-			if	(manager.level	>	templevel)
+			savedlevel	=	PlayerPrefs.GetInt("Levels");
+			if	(manager.level	>	savedlevel)
 			{
 				PlayerPrefs.SetInt("Levels",
 					manager.level);

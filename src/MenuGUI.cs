@@ -76,22 +76,22 @@ public class MenuGUI : MonoBehaviour {
 	public virtual IEnumerator end(){
 		manager.complete = true;
 		manager.run = true;
-		int tempint = 0;
+		int savedpoints = 0;
 		// Keeps the best score only: a lower points value never overwrites Data(level).
 		if(PlayerPrefs.HasKey("Data" + manager.level)){
-			tempint = PlayerPrefs.GetInt("Data" + manager.level);
-			if(tempint < manager.points){
+			savedpoints = PlayerPrefs.GetInt("Data" + manager.level);
+			if(savedpoints < manager.points){
 				PlayerPrefs.SetInt("Data"+manager.level,manager.points);
 			}
 		}else{
 			PlayerPrefs.SetInt("Data"+manager.level,manager.points);
 		}
 		
-		int templevel = 0;
+		int savedlevel = 0;
 		// Levels only grows; finishing an earlier level does not lower the saved progress.
 		if(PlayerPrefs.HasKey("Levels")){
-			templevel = PlayerPrefs.GetInt("Levels");
-			if(manager.level > templevel){
+			savedlevel = PlayerPrefs.GetInt("Levels");
+			if(manager.level > savedlevel){
 				PlayerPrefs.SetInt("Levels",manager.level);
 			}
 		} else {

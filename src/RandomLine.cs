@@ -36,13 +36,12 @@ public class RandomLine : MonoBehaviour
 		scalesave.z = Vector3.Distance(anchor1.position, anchor2.position);
 		transform.localScale = scalesave;
 		transform.LookAt(anchor1.position);
-		int rand;
-		rand = 3;
+		int offset = 3;
 		Vector3 position = transform.position;
-		position.y = transform.position.y + rand;
+		position.y = transform.position.y + offset;
 		transform.position = position;
 		scalesave = transform.localScale;
-		scalesave.z = scalesave.z + rand;
+		scalesave.z = scalesave.z + offset;
 		transform.localScale = scalesave;
 	}
 	

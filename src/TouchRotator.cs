@@ -26,19 +26,19 @@ public class TouchRotator : MonoBehaviour
 		iPhoneTouch[] touches = iPhoneInput.touches;
 		for (int i = 0; i < touches.Length; i++)
 		{
-			iPhoneTouch j = touches[i];
-			if ((j.phase == iPhoneTouchPhase.Began))
+			iPhoneTouch touch = touches[i];
+			if (touch.phase == iPhoneTouchPhase.Began)
 			{
 				transform.rigidbody.angularVelocity = new Vector3(0, 0, 0);
 			}
-			if ((j.phase == iPhoneTouchPhase.Moved))
+			if (touch.phase == iPhoneTouchPhase.Moved)
 			{
-				transform.Rotate(Vector3.up * j.positionDelta.x * rotationRate);
-				transform.Rotate(Vector3.left * j.positionDelta.y * rotationRate);
+				transform.Rotate(Vector3.up * touch.positionDelta.x * rotationRate);
+				transform.Rotate(Vector3.left * touch.positionDelta.y * rotationRate);
 			}
-			if ((j.phase == iPhoneTouchPhase.Ended))
+			if (touch.phase == iPhoneTouchPhase.Ended)
 			{
-				transform.rigidbody.AddTorque(j.deltaPosition.y * rotationRate * 8, j.deltaPosition.x * rotationRate * 8
+				transform.rigidbody.AddTorque(touch.deltaPosition.y * rotationRate * 8, touch.deltaPosition.x * rotationRate * 8
 					, 0);
 			}
 		}
