@@ -29,22 +29,19 @@ public class LevelCompleteButton2 : MonoBehaviour
 		if ((Input.touchCount > 0))
 		{
 			worldPos = cam.ScreenToWorldPoint(Input.GetTouch(0).position);
-			if ((Input.GetTouch(0).phase == TouchPhase.Began) && manager.end && !(Vector3.Distance(gameObject.transform.position, worldPos)
-				 >= radius))
+			if ((Input.GetTouch(0).phase == TouchPhase.Began) && manager.end && Vector3.Distance(gameObject.transform.position, worldPos) < radius)
 			{
 				locker = false;
 			}
-			if ((Input.GetTouch(0).phase == TouchPhase.Began) && !(Vector3.Distance(gameObject.transform.position, worldPos
-				) <= radius))
+			if ((Input.GetTouch(0).phase == TouchPhase.Began) && Vector3.Distance(gameObject.transform.position, worldPos) > radius)
 			{
 				locker = true;
 			}
-			if ((Input.GetTouch(0).phase == TouchPhase.Began) && !(manager.end) && !(Vector3.Distance(gameObject.transform.position, worldPos)
-				 >= radius))
+			if ((Input.GetTouch(0).phase == TouchPhase.Began) && !manager.end && Vector3.Distance(gameObject.transform.position, worldPos) < radius)
 			{
 				locker = true;
 			}
-			if (!(Vector3.Distance(gameObject.transform.position, worldPos) >= radius) && !locker)
+			if (Vector3.Distance(gameObject.transform.position, worldPos) < radius && !locker)
 			{
 				renderer.material = over;
 				if ((Input.GetTouch(0).phase == TouchPhase.Ended) && manager.end)

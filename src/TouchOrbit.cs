@@ -89,7 +89,7 @@ public class TouchOrbit : MonoBehaviour
 					// Fingers moving apart reduce distance and pinching increases it. The step is
 					// the length of the difference between the two finger deltas times
 					// pinchSpeed/10.
-					if (!(curDist <= lastDist))
+					if (curDist > lastDist)
 					{
 						distance = distance - ((Vector2.Distance(touch1.deltaPosition, touch2.deltaPosition) * pinchSpeed / 10)
 							);
@@ -121,11 +121,11 @@ public class TouchOrbit : MonoBehaviour
 	/// </summary>
 	public static float ClampAngle(float angle, float min, float max)
 	{
-		if (!(angle >= -360))
+		if (angle < -360)
 		{
 			angle = angle + 360;
 		}
-		if (!(angle <= 360))
+		if (angle > 360)
 		{
 			angle = angle - 360;
 		}

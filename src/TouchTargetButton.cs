@@ -29,17 +29,15 @@ public class TouchTargetButton : MonoBehaviour
 		if ((Input.touchCount > 0))
 		{
 			worldPos = cam.ScreenToWorldPoint(Input.GetTouch(0).position);
-			if ((Input.GetTouch(0).phase == TouchPhase.Began) && manager.pause && !(Vector3.Distance(gameObject.transform.position, worldPos)
-				 >= radius))
+			if ((Input.GetTouch(0).phase == TouchPhase.Began) && manager.pause && Vector3.Distance(gameObject.transform.position, worldPos) < radius)
 			{
 				locker = false;
 			}
-			if ((Input.GetTouch(0).phase == TouchPhase.Began) && manager.pause && !(Vector3.Distance(gameObject.transform.position, worldPos)
-				 <= radius))
+			if ((Input.GetTouch(0).phase == TouchPhase.Began) && manager.pause && Vector3.Distance(gameObject.transform.position, worldPos) > radius)
 			{
 				locker = true;
 			}
-			if (!(Vector3.Distance(gameObject.transform.position, worldPos) >= radius) && !locker)
+			if (Vector3.Distance(gameObject.transform.position, worldPos) < radius && !locker)
 			{
 				renderer.material = over;
 				if ((Input.GetTouch(0).phase == TouchPhase.Ended) && manager.pause)

@@ -46,11 +46,11 @@ public class Trigger : MonoBehaviour
 	/// </summary>
 	public virtual void FixedUpdate()
 	{
-		if (!(Vector3.Distance(transform.position, source.position) >= radius) && !(first) && manager.run && !(manager.pause))
+		if (Vector3.Distance(transform.position, source.position) < radius && !first && manager.run && !manager.pause)
 		{
 			StartCoroutine(Call());
 		}
-		if (!(Vector3.Distance(transform.position, source.position) >= radius + 0.5f) && !(manager.end))
+		if (Vector3.Distance(transform.position, source.position) < radius + 0.5f && !manager.end)
 		{
 			if (!(depthlock))
 			{
@@ -83,7 +83,7 @@ public class Trigger : MonoBehaviour
 	{
 		first = true;
 		yield return new WaitForSeconds(0.75f);
-		if (!(Vector3.Distance(transform.position, source.position) >= radius))
+		if (Vector3.Distance(transform.position, source.position) < radius)
 		{
 			target.BroadcastMessage(id);
 			if ((manager.allowsound == 1))
